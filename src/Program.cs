@@ -8,15 +8,15 @@ namespace RiverTest
         {
             string response;
             bool endProgram = false;
-            // The loop never sets endProgram, so the only way out shown here is the "x" branch
-            // calling Environment.Exit, which ends the process at once.
+            // endProgram is set when the input ends; "x" leaves through Environment.Exit, which ends
+            // the process at once.
             while (endProgram != true)
             {
                 Console.WriteLine("Hot Drink Maker");
                 Console.WriteLine("Please enter a number to select a drink: 1- Lemon Tea, 2- Coffee, 3- Chocolate Or enter x to leave app");
-                // ReadLine returns null at end of input; null matches none of the choices, so the
-                // loop keeps printing the menu and reading.
+                // ReadLine returns null at end of input; the loop then ends.
                 response = Console.ReadLine();
+                endProgram = response == null;
                 // Matching is exact: " 1" or "X" fall through every branch and the menu is shown
                 // again.
                 if (response == "1")
